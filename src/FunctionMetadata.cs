@@ -262,7 +262,7 @@ namespace Talrotro.OfficeTools.Function.Metadata {
             displayValue = standardValue;
          } else {
             // Validate and return the display value for the standard value.
-            displayValue = GetAbbreviatedListItem(XPath.GetString(paramNavigator, string.Format("Value[@code='{0}']", standardValue)));
+            displayValue = GetAbbreviatedListItem(XPath.GetString(paramNavigator, string.Format("Value[@code={0}]", GetXPathLiteral(standardValue))));
             if (displayValue == null) {
                // No match was found, so see if the override can be used.
                XPathNodeIterator iterator = paramNavigator.Select("Value[@code='{match}']");
@@ -304,6 +304,17 @@ namespace Talrotro.OfficeTools.Function.Metadata {
             list = array[item];
          }
          return list;
+      }
+
+      /// <summary>
+      /// Quote text as an XPath string literal, so that quotes in it stay part of the text.
+      /// </summary>
+      private static string GetXPathLiteral(string text) {
+         // A null text gives '' as before.
+         if (text == null || !text.Contains("'")) {
+            return string.Format("'{0}'", text);
+         }
+         return string.Format("concat('{0}')", text.Replace("'", "',\"'\",'"));
       }
 
       /// <summary>Record the parameter key set from which this object was initialized.</summary>
