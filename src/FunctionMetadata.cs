@@ -371,17 +371,16 @@ namespace Talrotro.OfficeTools.Function.Metadata {
             }
          }
          // Get navigator for the report.
-         XPathNavigator nav = XPathNav;
          // The report name is put into the XPath without escaping, so a name that contains a
          // single quote breaks the query.
-         iterator = nav.Select(string.Format("/Config/Report[@name = '{0}']", report));
+         iterator = XPathNav.Select(string.Format("/Config/Report[@name = '{0}']", report));
          if (!iterator.MoveNext()) {
             throw new ArgumentOutOfRangeException("report", report, "Report not found.");
          }
          reportNavigator = iterator.Current;
 
          // Get navigator for the param set.
-         iterator = nav.Select("/Config/ParamSet");
+         iterator = XPathNav.Select("/Config/ParamSet");
          // Only the first ParamSet is used. If none exists, MoveNext returns false and
          // paramSetNavigator is left holding the iterator's Current.
          iterator.MoveNext();
