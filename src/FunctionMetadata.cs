@@ -300,8 +300,8 @@ namespace Talrotro.OfficeTools.Function.Metadata {
          if (list != null) {
             string[] array = GetList(list);
             // For "D|Daily" this returns "Daily". For "Daily" it returns "Daily".
-            int item = (array.Length > 1) ? 1 : 0; // return non-abbreviated item if no abbreviation exists
-            list = array[item];
+            int index = (array.Length > 1) ? 1 : 0; // return non-abbreviated item if no abbreviation exists
+            list = array[index];
          }
          return list;
       }
